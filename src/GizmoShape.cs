@@ -1,0 +1,10 @@
+using UnityEngine;
+
+/// <summary>
+/// Shape drawn for a debug gizmo.
+/// </summary>
+public enum GizmoShape
+{
+    Cube,
+    Sphere
+}

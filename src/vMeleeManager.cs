@@ -1,0 +1,33 @@
+using UnityEngine;
+using Invector.EventSystems;
+using Invector.CharacterController;
+
+/// <summary>
+/// Bones where melee hit boxes can be attached; the names LetfUpperArm and the rest stay exactly as
+/// written.
+/// </summary>
+public enum vHumanBones
+{
+    RightHand,
+    RightLowerArm,
+    RightUpperArm,
+    RightShoulder,
+    LeftHand,
+    LeftLowerArm,
+    LetfUpperArm,
+    LeftShoulder,
+    RightFoot,
+    RightLowerLeg,
+    RightUpperLeg,
+    LeftFoot,
+    LeftLowerLeg,
+    LeftUpperLeg,
+    Chest,
+    Head
+}
+
+public enum vAttackType
+{
+    Unarmed,
+    MeleeWeapon
+}
