@@ -118,7 +118,7 @@ public class JobTests
     public void PresidentWalksToTheCarAndIsSeatedASecondAfterArriving()
     {
         var president = President();
-        EngineHost.Play(0.02f);
+        EngineHost.Play(EngineHost.FrameSeconds);
 
         president.Move();
         Assert.True(president.animator.GetBool("walk"));
@@ -159,7 +159,7 @@ public class JobTests
         var president = President();
         var (finish, panel) = FinishPoint(president);
         var player = Player();
-        EngineHost.Play(0.02f);
+        EngineHost.Play(EngineHost.FrameSeconds);
         president.animator.SetBool("car", true);
 
         finish.gameObject.SendMessage("OnTriggerEnter", player);
@@ -194,7 +194,7 @@ public class JobTests
         var president = President();
         var (finish, panel) = FinishPoint(president);
         var player = Player();
-        EngineHost.Play(0.02f);
+        EngineHost.Play(EngineHost.FrameSeconds);
 
         finish.gameObject.SendMessage("OnTriggerEnter", player);
         EngineHost.Play(2.5f);
