@@ -3,8 +3,7 @@ using Invector.EventSystems;
 using Invector.CharacterController;
 
 /// <summary>
-/// Bones where melee hit boxes can be attached; the names LetfUpperArm and the rest stay exactly as
-/// written.
+/// Bones where melee hit boxes can be attached.
 /// </summary>
 public enum vHumanBones
 {
